@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+
+namespace CoordinateSystemManager
+{
+    public partial class FormUserDefineGeoid : Form
+    {
+        public FormUserDefineGeoid()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 大地水准面名称
+        /// </summary>
+        public string GeoidName
+        {
+            get { return txtName.Text; }
+        }
+
+        /// <summary>
+        /// 大地水准面文件
+        /// </summary>
+        public string GeoidFileName
+        {
+            get { return txtFile.Text; }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if ((txtName.Text == "") || (txtFile.Text == ""))
+            {
+                MessageBox.Show(CommonFunctions.GetString("InputPrompt"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.DialogResult = DialogResult.None;
+            }
+        }
+    }
+}
