@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using NUnit.Framework;
+
+namespace CoordinateSystemManager.Tests
+{
+    /// <summary>
+    /// FormMain as Program starts it, on fresh copies of the data files beside the test program;
+    /// its dialogs and message boxes are answered from a timer, as a user would.
+    /// </summary>
+    public abstract class FormMainTest
+    {
+        protected const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        protected FormMain form;
+        protected List<string> messages = new List<string>();
+        private Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        private Timer timer;
+
+        [SetUp]
+        public void CopyDataFiles()
+        {
+            foreach (string file in Directory.GetFiles(Path.Combine(Application.StartupPath, "Data")))
+            {
+                File.Copy(file, Path.Combine(Application.StartupPath, Path.GetFileName(file)), true);
+            }
+        }
+
+        [TearDown]
+        public void CloseForm()
+        {
+            if (timer != null)
+                timer.Dispose();
+            if (form != null)
+                form.Dispose();
+        }
+
+        protected FormMain Start(string language)
+        {
+            typeof(FormMain).Assembly.GetType("CoordinateSystemManager.Program").GetField("Language").SetValue(null, language);
+            form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        protected T Get<T>(string name)
+        {
+            return (T)typeof(FormMain).GetField(name, Private).GetValue(form);
+        }
+
+        protected void Call(string handler, params object[] args)
+        {
+            typeof(FormMain).GetMethod(handler, Private).Invoke(form, args);
+        }
+
+        protected void Click(string control)
+        {
+            object item = Get<object>(control);
+            if (item is ToolStripItem)
+                ((ToolStripItem)item).PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
+        protected TreeNode Node(params string[] path)
+        {
+            TreeNode node = Get<TreeView>("treeView1").Nodes[0];
+            foreach (string text in path)
+            {
+                TreeNode child = null;
+                foreach (TreeNode n in node.Nodes)
+                {
+                    if (n.Text == text)
+                        child = n;
+                }
+                if (child == null)
+                    return null;
+                node = child;
+            }
+            return node;
+        }
+
+        /// <summary>
+        /// Clicks a tree node through the tree's NodeMouseClick handler.
+        /// </summary>
+        protected void ClickNode(TreeNode node, MouseButtons button)
+        {
+            node.EnsureVisible();
+            Call("treeView1_NodeMouseClick", Get<TreeView>("treeView1"), new TreeNodeMouseClickEventArgs(node, button, 1, node.Bounds.X + 2, node.Bounds.Y + 2));
+        }
+
+        protected string Text(string control)
+        {
+            return Get<Control>(control).Text;
+        }
+
+        protected XmlElement Saved(string file)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(Application.StartupPath, file));
+            return doc.DocumentElement;
+        }
+
+        protected XmlNode SavedSystem(string group, string name)
+        {
+            foreach (XmlNode sys in Saved("CoordinateSystem.xml").SelectNodes("CoordinateSystemGroup[@name='" + group + "']/CoordinateSys"))
+            {
+                if (sys.Attributes["name"].Value == name)
+                    return sys;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Queues the answers to the next modal windows, in order: each step gets the window.
+        /// A message box is answered OK by the step Ok, and its text is kept in messages.
+        /// </summary>
+        protected void Answer(params Action<Form>[] steps)
+        {
+            foreach (Action<Form> step in steps)
+                answers.Enqueue(step);
+            if (timer == null)
+            {
+                timer = new Timer();
+                timer.Interval = 50;
+                timer.Tick += new EventHandler(timer_Tick);
+            }
+            timer.Start();
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                if (open != form && open.Visible && open.Modal && answers.Count > 0)
+                {
+                    FieldInfo text = open.GetType().GetField("msgbox_text", Private);
+                    if (text != null)
+                        messages.Add((string)text.GetValue(open));
+                    answers.Dequeue()(open);
+                    break;
+                }
+            }
+            if (answers.Count == 0)
+                timer.Stop();
+        }
+
+        protected static void Ok(Form window)
+        {
+            window.DialogResult = DialogResult.OK;
+        }
+
+        protected static Action<Form> Fill(string box, string text, string box2 = null, string text2 = null)
+        {
+            return delegate (Form dialog)
+            {
+                dialog.Controls[box].Text = text;
+                if (box2 != null)
+                    dialog.Controls[box2].Text = text2;
+                ((Button)dialog.Controls["btnOK"]).PerformClick();
+            };
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Reflection;
+
+namespace CoordinateSystemManager.Tests
+{
+    static class Program
+    {
+        /// <summary>
+        /// 在本程序所在目录运行全部测试，FormMain在此目录读取数据文件
+        /// </summary>
+        [STAThread]
+        static int Main(string[] args)
+        {
+            return NUnit.ConsoleRunner.Runner.Main(new string[] { Assembly.GetExecutingAssembly().Location, "-nologo", "-domain=None", "-nothread" });
+        }
+    }
+}
