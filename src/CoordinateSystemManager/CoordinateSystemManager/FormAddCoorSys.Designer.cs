@@ -58,7 +58,6 @@ namespace CoordinateSystemManager
             this.btnOK.TabIndex = 2;
             this.btnOK.Text = CommonFunctions.GetString("OK");
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
@@ -86,6 +85,7 @@ namespace CoordinateSystemManager
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = CommonFunctions.GetString("AddCoorSys");
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormAddCoorSys_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

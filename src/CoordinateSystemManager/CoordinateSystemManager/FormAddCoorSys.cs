@@ -18,12 +18,14 @@ namespace CoordinateSystemManager
             get { return txtName.Text; }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        // 确定时检查输入，为空则提示并保持对话框打开
+        private void FormAddCoorSys_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (txtName.Text == "")
+            if (this.DialogResult == DialogResult.OK && (txtName.Text == ""))
             {
                 MessageBox.Show(CommonFunctions.GetString("InputPrompt"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.DialogResult = DialogResult.None;
+                e.Cancel = true;
             }
         }
     }

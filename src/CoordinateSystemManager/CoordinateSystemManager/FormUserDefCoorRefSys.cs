@@ -34,12 +34,14 @@ namespace CoordinateSystemManager
             get { return comboxEllipsoid.Text; }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        // 确定时检查输入，为空则提示并保持对话框打开
+        private void FormUserDefCoorRefSys_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if ((txtName.Text == "") || (comboxEllipsoid.Text == ""))
+            if (this.DialogResult == DialogResult.OK && ((txtName.Text == "") || (comboxEllipsoid.Text == "")))
             {
                 MessageBox.Show(CommonFunctions.GetString("InputPrompt"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.DialogResult = DialogResult.None;
+                e.Cancel = true;
             }
         }
     }

@@ -75,7 +75,6 @@ namespace CoordinateSystemManager
             this.btnOK.TabIndex = 4;
             this.btnOK.Text = CommonFunctions.GetString("OK");
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
@@ -105,6 +104,7 @@ namespace CoordinateSystemManager
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = CommonFunctions.GetString("UserDefineGeoid");
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormUserDefineGeoid_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 
