@@ -1605,13 +1605,13 @@ namespace CoordinateSystemManager
 
         private void splitter1_SplitterMoved(object sender, SplitterEventArgs e)
         {
-            int deltaWidth = e.X - treeViewStartPos;
+            int deltaWidth = treeView1.Width - treeViewStartPos;
             this.Width += deltaWidth;
         }
 
         private void splitter1_MouseDown(object sender, MouseEventArgs e)
         {
-            treeViewStartPos = ((Splitter)sender).SplitPosition;
+            treeViewStartPos = treeView1.Width;
         }
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
