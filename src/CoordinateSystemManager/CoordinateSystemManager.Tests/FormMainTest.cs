@@ -18,11 +18,15 @@ namespace CoordinateSystemManager.Tests
         protected FormMain form;
         protected List<string> messages = new List<string>();
         private Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        private List<string> unanswered = new List<string>();
         private Timer timer;
 
         [SetUp]
         public void CopyDataFiles()
         {
+            messages.Clear();
+            answers.Clear();
+            unanswered.Clear();
             foreach (string file in Directory.GetFiles(Path.Combine(Application.StartupPath, "Data")))
             {
                 File.Copy(file, Path.Combine(Application.StartupPath, Path.GetFileName(file)), true);
@@ -36,10 +40,23 @@ namespace CoordinateSystemManager.Tests
                 timer.Dispose();
             if (form != null)
                 form.Dispose();
+            timer = null;
+            form = null;
+            Assert.IsEmpty(unanswered, "windows that the test did not expect");
+            Assert.IsEmpty(answers, "answers that no window took");
         }
 
         protected FormMain Start(string language)
         {
+            if (form != null)
+                form.Dispose();
+            if (timer == null)
+            {
+                timer = new Timer();
+                timer.Interval = 50;
+                timer.Tick += new EventHandler(timer_Tick);
+                timer.Start();
+            }
             typeof(FormMain).Assembly.GetType("CoordinateSystemManager.Program").GetField("Language").SetValue(null, language);
             form = new FormMain();
             form.Show();
@@ -85,12 +102,15 @@ namespace CoordinateSystemManager.Tests
         }
 
         /// <summary>
-        /// Clicks a tree node through the tree's NodeMouseClick handler.
+        /// Clicks a tree node through the tree's NodeMouseClick handler; as under Mono, a left
+        /// click selects the node after the handler has run.
         /// </summary>
         protected void ClickNode(TreeNode node, MouseButtons button)
         {
             node.EnsureVisible();
             Call("treeView1_NodeMouseClick", Get<TreeView>("treeView1"), new TreeNodeMouseClickEventArgs(node, button, 1, node.Bounds.X + 2, node.Bounds.Y + 2));
+            if (button == MouseButtons.Left)
+                Get<TreeView>("treeView1").SelectedNode = node;
         }
 
         protected string Text(string control)
@@ -105,9 +125,22 @@ namespace CoordinateSystemManager.Tests
             return doc.DocumentElement;
         }
 
+        protected XmlNode SavedGroup(string name)
+        {
+            foreach (XmlNode group in Saved("CoordinateSystem.xml").ChildNodes)
+            {
+                if (group.Attributes["name"].Value == name)
+                    return group;
+            }
+            return null;
+        }
+
         protected XmlNode SavedSystem(string group, string name)
         {
-            foreach (XmlNode sys in Saved("CoordinateSystem.xml").SelectNodes("CoordinateSystemGroup[@name='" + group + "']/CoordinateSys"))
+            XmlNode groupNode = SavedGroup(group);
+            if (groupNode == null)
+                return null;
+            foreach (XmlNode sys in groupNode.ChildNodes)
             {
                 if (sys.Attributes["name"].Value == name)
                     return sys;
@@ -117,36 +150,36 @@ namespace CoordinateSystemManager.Tests
 
         /// <summary>
         /// Queues the answers to the next modal windows, in order: each step gets the window.
-        /// A message box is answered OK by the step Ok, and its text is kept in messages.
+        /// A message box's text is kept in messages; a window that nothing answers is cancelled
+        /// and fails the test.
         /// </summary>
         protected void Answer(params Action<Form>[] steps)
         {
             foreach (Action<Form> step in steps)
                 answers.Enqueue(step);
-            if (timer == null)
-            {
-                timer = new Timer();
-                timer.Interval = 50;
-                timer.Tick += new EventHandler(timer_Tick);
-            }
-            timer.Start();
         }
 
         private void timer_Tick(object sender, EventArgs e)
         {
             foreach (Form open in Application.OpenForms)
             {
-                if (open != form && open.Visible && open.Modal && answers.Count > 0)
+                if (open != form && open.Visible && open.Modal)
                 {
                     FieldInfo text = open.GetType().GetField("msgbox_text", Private);
                     if (text != null)
                         messages.Add((string)text.GetValue(open));
-                    answers.Dequeue()(open);
+                    if (answers.Count > 0)
+                    {
+                        answers.Dequeue()(open);
+                    }
+                    else
+                    {
+                        unanswered.Add(open.Text);
+                        open.DialogResult = DialogResult.Cancel;
+                    }
                     break;
                 }
             }
-            if (answers.Count == 0)
-                timer.Stop();
         }
 
         protected static void Ok(Form window)

@@ -11,7 +11,11 @@ namespace CoordinateSystemManager.Tests
         [STAThread]
         static int Main(string[] args)
         {
-            return NUnit.ConsoleRunner.Runner.Main(new string[] { Assembly.GetExecutingAssembly().Location, "-nologo", "-domain=None", "-nothread" });
+            string[] runnerArgs = { Assembly.GetExecutingAssembly().Location, "-nologo", "-domain=None", "-nothread" };
+            string[] all = new string[runnerArgs.Length + args.Length];
+            runnerArgs.CopyTo(all, 0);
+            args.CopyTo(all, runnerArgs.Length);
+            return NUnit.ConsoleRunner.Runner.Main(all);
         }
     }
 }
