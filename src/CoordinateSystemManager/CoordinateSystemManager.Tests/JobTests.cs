@@ -145,6 +145,13 @@ namespace CoordinateSystemManager.Tests
             Assert.AreEqual("120", saved.ChildNodes[3].Attributes["longitude"].Value);
             Assert.AreEqual("SevenParameter", saved.ChildNodes[4].InnerText);
             Assert.IsFalse(Get<Control>("txtLongitude").Enabled);
+
+            ClickNode(Node("World", "WGS 84 GK 120E"), MouseButtons.Right);
+            Answer(Fill("txtName", "WGS 84 GK 123E"));
+            Click("menuAddCoorSys");
+            Click("btnOK");
+            Assert.IsNotNull(Node("World", "WGS 84 GK 123E"));
+            Assert.IsNotNull(SavedSystem("World", "WGS 84 GK 123E"));
         }
 
         [Test]
