@@ -23,6 +23,8 @@ namespace CoordinateSystemManager.Tests
             Assert.AreEqual("Beijing 1954 GK 117E", root.Nodes[0].Nodes[0].Text);
             Assert.AreEqual("Xian 1980 GK 114E", root.Nodes[0].Nodes[1].Text);
             Assert.AreEqual("Pulkovo 1942 GK zone 7", root.Nodes[1].Nodes[0].Text);
+            Assert.AreSame(Get<ContextMenuStrip>("contextMenuStrip1"), root.Nodes[1].ContextMenuStrip);
+            Assert.AreSame(Get<ContextMenuStrip>("contextMenuStrip2"), root.Nodes[1].Nodes[0].ContextMenuStrip);
             Assert.AreEqual(6, Get<ComboBox>("comboxCoorRefSys").Items.Count);
             Assert.Contains("自定义...", Get<ComboBox>("comboxCoorRefSys").Items);
             Assert.AreEqual(4, Get<ComboBox>("comboxGeoidName").Items.Count);
@@ -93,6 +95,7 @@ namespace CoordinateSystemManager.Tests
             Click("menuAddSysGroup");
             Assert.IsNotNull(Node("Europe"));
             Assert.IsNotNull(SavedGroup("Europe"));
+            Assert.AreSame(Get<ContextMenuStrip>("contextMenuStrip1"), Node("Europe").ContextMenuStrip);
 
             string title = null;
             string shown = null;
@@ -125,6 +128,7 @@ namespace CoordinateSystemManager.Tests
             ClickNode(Node("World"), MouseButtons.Right);
             Answer(Fill("txtName", "WGS 84 GK 120E"));
             Click("menuAddCoorSysToGroup");
+            Assert.AreSame(Get<ContextMenuStrip>("contextMenuStrip2"), Node("World", "WGS 84 GK 120E").ContextMenuStrip);
             Assert.AreEqual("WGS 1984", Text("comboxCoorRefSys"));
             Assert.AreEqual("6378137", Text("txtA"));
             Assert.AreEqual("大地水准面格网模型", Text("comboxGeoidType"));
@@ -207,6 +211,7 @@ namespace CoordinateSystemManager.Tests
             ClickNode(Node("World"), MouseButtons.Right);
             Click("menuPeastCoorSys");
             XmlNode pasted = SavedSystem("World", "Beijing 1954 GK 117E副本1");
+            Assert.AreSame(Get<ContextMenuStrip>("contextMenuStrip2"), Node("World", "Beijing 1954 GK 117E副本1").ContextMenuStrip);
             Assert.AreEqual("Krassovsky 1940", pasted.ChildNodes[1].InnerText);
             Assert.AreEqual("cqg2000.ggf", pasted.ChildNodes[2].Attributes["file"].Value);
             Assert.AreEqual("117", pasted.ChildNodes[3].Attributes["longitude"].Value);
@@ -215,7 +220,7 @@ namespace CoordinateSystemManager.Tests
 
             ClickNode(Node("China", "Xian 1980 GK 114E"), MouseButtons.Right);
             Click("menuPeast");
-            Assert.IsNotNull(Node("China", "Beijing 1954 GK 117E Copy2"));
+            Assert.AreSame(Get<ContextMenuStrip>("contextMenuStrip2"), Node("China", "Beijing 1954 GK 117E Copy2").ContextMenuStrip);
             Assert.IsNotNull(SavedSystem("China", "Beijing 1954 GK 117E Copy2"));
         }
 

@@ -221,6 +221,7 @@ namespace CoordinateSystemManager
             node.Tag = "CoordinateSystemGroup";
             node.ImageIndex = 1;
             node.SelectedImageIndex = 1;
+            node.ContextMenuStrip = contextMenuStrip1;
             TreeNode rootNode = treeView1.SelectedNode.Parent;
             if (IsNodeHaveGavenChild(rootNode, node))
                 return;
@@ -440,6 +441,7 @@ namespace CoordinateSystemManager
             NewNode.Tag = "CoordinateSys";
             NewNode.ImageIndex = 2;
             NewNode.SelectedImageIndex = 2;
+            NewNode.ContextMenuStrip = contextMenuStrip2;
             TreeNode rootNode = treeView1.SelectedNode;
             if (IsNodeHaveGavenChild(rootNode, NewNode))
                 return;
@@ -550,6 +552,7 @@ namespace CoordinateSystemManager
             NewNode.Tag = "CoordinateSys";
             NewNode.ImageIndex = 2;
             NewNode.SelectedImageIndex = 2;
+            NewNode.ContextMenuStrip = contextMenuStrip2;
             TreeNode rootNode = treeView1.SelectedNode.Parent;
             if (IsNodeHaveGavenChild(rootNode, NewNode))
                 return;
@@ -1655,6 +1658,7 @@ namespace CoordinateSystemManager
                 groupNode.Tag = "CoordinateSystemGroup";
                 groupNode.ImageIndex = 1;
                 groupNode.SelectedImageIndex = 1;
+                groupNode.ContextMenuStrip = contextMenuStrip1;
                 rootNode.Nodes.Add(groupNode);
 
                 //查询得到坐标系统
@@ -1666,6 +1670,7 @@ namespace CoordinateSystemManager
                     sysNode.Tag = "CoordinateSys";
                     sysNode.ImageIndex = 2;
                     sysNode.SelectedImageIndex = 2;
+                    sysNode.ContextMenuStrip = contextMenuStrip2;
                     groupNode.Nodes.Add(sysNode);
                 }
             }
@@ -1692,6 +1697,7 @@ namespace CoordinateSystemManager
             sysNode.Tag = "CoordinateSys";
             sysNode.ImageIndex = 2;
             sysNode.SelectedImageIndex = 2;
+            sysNode.ContextMenuStrip = contextMenuStrip2;
             if (IsNodeHaveGavenChild(node, sysNode))
                 return false;
             node.Nodes.Add(sysNode);
