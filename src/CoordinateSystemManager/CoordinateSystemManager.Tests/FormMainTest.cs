@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +21,7 @@ namespace CoordinateSystemManager.Tests
         private Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private List<string> unanswered = new List<string>();
         private Timer timer;
+        private CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
         [SetUp]
         public void CopyDataFiles()
@@ -42,6 +44,7 @@ namespace CoordinateSystemManager.Tests
                 form.Dispose();
             timer = null;
             form = null;
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             Assert.IsEmpty(unanswered, "windows that the test did not expect");
             Assert.IsEmpty(answers, "answers that no window took");
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using NUnit.Framework;
@@ -61,6 +62,7 @@ namespace CoordinateSystemManager.Tests
         [Test]
         public void LeftClickOnSystemShowsItReadOnly()
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
             Start("chinese");
             ClickNode(Node("China", "Beijing 1954 GK 117E"), MouseButtons.Left);
             Assert.AreEqual("Beijing 1954 GK 117E", Text("txtCoordinateSysName"));
@@ -227,6 +229,7 @@ namespace CoordinateSystemManager.Tests
         [Test]
         public void ReferenceSystemsChosenDefinedAndDeleted()
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             Start("chinese");
             ClickNode(Node("China", "Xian 1980 GK 114E"), MouseButtons.Left);
             Click("btnEdit");

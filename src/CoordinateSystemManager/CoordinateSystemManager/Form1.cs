@@ -1120,8 +1120,8 @@ namespace CoordinateSystemManager
                     XmlNode node = ellipsoidRoot.SelectSingleNode("//Ellipsoid[@ellipname=" + XPathLiteral(rightEllipsoidName) + "]");
                     if (node!=null)
                     {
-                        a = Convert.ToDouble(node.Attributes["a"].Value);
-                        b = Convert.ToDouble(node.Attributes["b"].Value);
+                        a = Convert.ToDouble(node.Attributes["a"].Value, CultureInfo.InvariantCulture);
+                        b = Convert.ToDouble(node.Attributes["b"].Value, CultureInfo.InvariantCulture);
                     }
                     comboxCoorRefSys.Items.Insert(comboxCoorRefSys.Items.Count - 1, rightName);
                     comboxCoorRefSys.Text = rightName;
@@ -1162,8 +1162,8 @@ namespace CoordinateSystemManager
                     double f = 0;
                     if (subNode != null)
                     {
-                        a = Convert.ToDouble(subNode.Attributes["a"].Value);
-                        b = Convert.ToDouble(subNode.Attributes["b"].Value);
+                        a = Convert.ToDouble(subNode.Attributes["a"].Value, CultureInfo.InvariantCulture);
+                        b = Convert.ToDouble(subNode.Attributes["b"].Value, CultureInfo.InvariantCulture);
                         f = a / (a - b);
                     }
                     txtA.Text = (a == 0) ? "" : subNode.Attributes["a"].Value;
@@ -1745,8 +1745,8 @@ namespace CoordinateSystemManager
                 txtEllipsoidName.Text = ellip.InnerText;
                 // 在XML中得到具体参数值
                 XmlNode ellipseNode = ellipsoidRoot.SelectSingleNode("//Ellipsoid[@ellipname=" + XPathLiteral(ellip.InnerText) + "]");
-                double a = Convert.ToDouble(ellipseNode.Attributes["a"].Value);
-                double b = Convert.ToDouble(ellipseNode.Attributes["b"].Value);
+                double a = Convert.ToDouble(ellipseNode.Attributes["a"].Value, CultureInfo.InvariantCulture);
+                double b = Convert.ToDouble(ellipseNode.Attributes["b"].Value, CultureInfo.InvariantCulture);
                 double f = a / (a - b);
                 txtA.Text = ellipseNode.Attributes["a"].Value;
                 txtB.Text = ellipseNode.Attributes["b"].Value;
