@@ -157,7 +157,7 @@ namespace CoordinateSystemManager.Tests
         {
             Start("chinese");
             TextBox scale = Get<TextBox>("txtSF");
-            Keys[] accepted = { Keys.D0, Keys.NumPad9, Keys.OemPeriod, Keys.Decimal, Keys.OemMinus, Keys.Back, Keys.Left, Keys.Right, Keys.Enter, Keys.NumLock };
+            Keys[] accepted = { Keys.D0, Keys.NumPad9, Keys.OemPeriod, Keys.Decimal, Keys.OemMinus, Keys.Back, Keys.Left, Keys.Right, Keys.Enter, Keys.NumLock, Keys.Tab, Keys.Delete, Keys.ShiftKey, Keys.Home, Keys.End };
             foreach (Keys key in accepted)
             {
                 scale.Text = "-0.5";

@@ -2239,6 +2239,11 @@ namespace CoordinateSystemManager
                 || keyValue == 13
                 || keyValue == 189
                 || keyValue == 110
+                || keyValue == 9
+                || keyValue == 46
+                || keyValue == 16
+                || keyValue == 36
+                || keyValue == 35
                 )
             {
                 return true;
