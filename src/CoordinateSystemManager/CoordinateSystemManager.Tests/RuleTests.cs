@@ -185,6 +185,25 @@ namespace CoordinateSystemManager.Tests
             Assert.IsNotNull(SavedSystem("World", "Kept"));
             Assert.IsNull(SavedSystem("World", "Draft"));
             Assert.AreEqual("Beijing 1954 GK 117E", Text("txtCoordinateSysName"));
+
+            ClickNode(Node("World"), MouseButtons.Right);
+            Answer(Fill("txtName", "Incomplete"));
+            Click("menuAddCoorSysToGroup");
+            Get<TextBox>("txtScale").Text = "";
+            Answer(Ok);
+            ClickNode(Node("World", "Kept"), MouseButtons.Left);
+            Assert.AreEqual(new[] { InputPrompt }, messages.ToArray());
+            Assert.IsNull(Node("World", "Incomplete"));
+            Assert.AreEqual("Kept", Text("txtCoordinateSysName"));
+
+            Click("btnEdit");
+            Get<TextBox>("txtLongitude").Text = "99";
+            ClickNode(Node("China", "Beijing 1954 GK 117E"), MouseButtons.Right);
+            Answer(delegate (Form dialog) { dialog.DialogResult = DialogResult.Cancel; });
+            Click("menuAddCoorSys");
+            ClickNode(Node("World", "Kept"), MouseButtons.Left);
+            Assert.IsNotNull(SavedSystem("China", "Beijing 1954 GK 117E"));
+            Assert.AreEqual("117", SavedSystem("China", "Beijing 1954 GK 117E").ChildNodes[3].Attributes["longitude"].Value);
         }
 
         [Test]

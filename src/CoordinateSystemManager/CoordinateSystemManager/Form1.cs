@@ -176,6 +176,8 @@ namespace CoordinateSystemManager
                 {
                     TreeNode node = treeView1.SelectedNode;
                     btnOK.PerformClick();
+                    if (isNewCoorSysSaved == false)
+                        btnAbort.PerformClick();
                     isNewCoorSysSaved = true;
                 }
                 string operate = "";
@@ -1687,7 +1689,6 @@ namespace CoordinateSystemManager
         /// <param name="node"></param>
         private bool CreateNewCoordinateSystem(TreeNode node)
         {
-            isNewCoorSysSaved = false;
             FormAddCoorSys formAddCoorSys = new FormAddCoorSys();
             
             DialogResult result = formAddCoorSys.ShowDialog();
@@ -1701,6 +1702,7 @@ namespace CoordinateSystemManager
             if (IsNodeHaveGavenChild(node, sysNode))
                 return false;
             node.Nodes.Add(sysNode);
+            isNewCoorSysSaved = false;
 
             txtCoordinateSysName.Text = formAddCoorSys.CoorSysName;
             treeView1.SelectedNode = sysNode;
