@@ -2116,8 +2116,7 @@ namespace CoordinateSystemManager
         private void SetFileAttributesToNormal(string filePath)
         {
             FileAttributes attributes = System.IO.File.GetAttributes(filePath);
-            if (attributes == (FileAttributes.ReadOnly | FileAttributes.Archive)
-                || attributes == FileAttributes.ReadOnly)
+            if ((attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
             {
                 File.SetAttributes(filePath, FileAttributes.Normal);//先改为正常属性
             }
