@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using CoordinateSystemManager;
 using System.IO;
 using System.Globalization;
 
@@ -174,7 +173,6 @@ namespace CoordinateSystemManager
             {
                 if (isNewCoorSysSaved == false)
                 {
-                    TreeNode node = treeView1.SelectedNode;
                     btnOK.PerformClick();
                     if (isNewCoorSysSaved == false)
                         btnAbort.PerformClick();
@@ -184,13 +182,11 @@ namespace CoordinateSystemManager
                 if (e.Node.Tag.ToString() == "AllCoordinateSystemGroup")
                 {
                     // 显示根节点
-                    string sysGroupName = e.Node.Text;
                     groupBox4.Text = "";
                 }
                 else if (e.Node.Tag.ToString() == "CoordinateSystemGroup")
                 {
                     // 显示坐标系统组节点
-                    string sysGroupName = e.Node.Text;
                     groupBox4.Text = "";
                     InitializeControls("");
                 }
@@ -202,9 +198,8 @@ namespace CoordinateSystemManager
                 }
                 if (operate != "")
                 {
-                    TreeNode sysNode = e.Node;
                     //显示坐标系统属性
-                    ShowCoordinateSystemProperty(sysNode.Parent.Text, sysNode.Text); 
+                    ShowCoordinateSystemProperty(e.Node.Parent.Text, e.Node.Text); 
                     
                     //界面控件状态设置
                     InitializeControls("ShowProperty");
@@ -385,9 +380,7 @@ namespace CoordinateSystemManager
         private void menuCopyCoorSys_Click(object sender, EventArgs e)
         {
             TreeNode node = treeView1.SelectedNode;
-            XmlNode coorSysGroupNode = null;
-
-            coorSysGroupNode = coorSysRoot.SelectSingleNode("//CoordinateSystemGroup[@name=" + XPathLiteral(node.Parent.Text) + "]");
+            XmlNode coorSysGroupNode = coorSysRoot.SelectSingleNode("//CoordinateSystemGroup[@name=" + XPathLiteral(node.Parent.Text) + "]");
 
             if (coorSysGroupNode == null)
                 return;
@@ -519,8 +512,7 @@ namespace CoordinateSystemManager
             RzAttri.Value = m_Rz;
             XmlAttribute SFAttri = coorSysDoc.CreateAttribute("SF");
             SFAttri.Value = m_SF;
-            string transType = m_TransType;
-            XmlText transText = coorSysDoc.CreateTextNode(transType);
+            XmlText transText = coorSysDoc.CreateTextNode(m_TransType);
             transNode.Attributes.Append(DxAttri);
             transNode.Attributes.Append(DyAttri);
             transNode.Attributes.Append(DzAttri);
@@ -628,8 +620,7 @@ namespace CoordinateSystemManager
             RzAttri.Value = m_Rz;
             XmlAttribute SFAttri = coorSysDoc.CreateAttribute("SF");
             SFAttri.Value = m_SF;
-            string transType = m_TransType;
-            XmlText transText = coorSysDoc.CreateTextNode(transType);
+            XmlText transText = coorSysDoc.CreateTextNode(m_TransType);
             transNode.Attributes.Append(DxAttri);
             transNode.Attributes.Append(DyAttri);
             transNode.Attributes.Append(DzAttri);
@@ -705,8 +696,7 @@ namespace CoordinateSystemManager
                     }
                 }
                 // 修改XML节点
-                XmlNode coorSysGroupNode = null;
-                coorSysGroupNode = coorSysRoot.SelectSingleNode("//CoordinateSystemGroup[@name=" + XPathLiteral(node.Parent.Text) + "]");
+                XmlNode coorSysGroupNode = coorSysRoot.SelectSingleNode("//CoordinateSystemGroup[@name=" + XPathLiteral(node.Parent.Text) + "]");
                 if (coorSysGroupNode == null)
                     return;
                 XmlNode findNode = null;
@@ -872,8 +862,6 @@ namespace CoordinateSystemManager
                 string coordinateSystemName = txtCoordinateSysName.Text;
                 string coordinateReference = comboxCoorRefSys.Text;
                 string geoidEllipsoid = txtEllipsoidName.Text;
-                string semiMajorAxis = txtA.Text;
-                string flattening = txtF.Text;
                 string geoidType = "";
                 switch (comboxGeoidType.SelectedIndex)
                 {
@@ -1720,8 +1708,7 @@ namespace CoordinateSystemManager
         /// <param name="coorSysName"></param>
         private void ShowCoordinateSystemProperty(string coorSysGroup, string coorSysName)
         {
-            XmlNode coorSysGroupNode = null;
-            coorSysGroupNode = coorSysRoot.SelectSingleNode("//CoordinateSystemGroup[@name=" + XPathLiteral(coorSysGroup) + "]");
+            XmlNode coorSysGroupNode = coorSysRoot.SelectSingleNode("//CoordinateSystemGroup[@name=" + XPathLiteral(coorSysGroup) + "]");
 
             if (coorSysGroupNode == null)
                 return;
@@ -1962,7 +1949,7 @@ namespace CoordinateSystemManager
                 txtF.Enabled = false;
                 comboxGeoidType.Enabled = false;
                 comboxGeoidName.Enabled = false;
-                txtFile.Enabled = false; ;
+                txtFile.Enabled = false;
                 txtDistance.Enabled = false;
                 comboxProjection.Enabled = false;
                 rdoEast.Enabled = false;
