@@ -178,7 +178,7 @@ namespace CoordinateSystemManager
                         btnAbort.PerformClick();
                     isNewCoorSysSaved = true;
                 }
-                string operate = "";
+                string coorSysName = "";
                 if (e.Node.Tag.ToString() == "AllCoordinateSystemGroup")
                 {
                     // 显示根节点
@@ -193,10 +193,10 @@ namespace CoordinateSystemManager
                 else if (e.Node.Tag.ToString() == "CoordinateSys")
                 {
                     // 显示坐标系统节点
-                    operate = e.Node.Text;
-                    groupBox4.Text = operate + CommonFunctions.GetString("CoordinateSystemDetails");
+                    coorSysName = e.Node.Text;
+                    groupBox4.Text = coorSysName + CommonFunctions.GetString("CoordinateSystemDetails");
                 }
-                if (operate != "")
+                if (coorSysName != "")
                 {
                     //显示坐标系统属性
                     ShowCoordinateSystemProperty(e.Node.Parent.Text, e.Node.Text); 
@@ -561,9 +561,9 @@ namespace CoordinateSystemManager
             attri.Value = NewNode.Text;
             newCoorSys.Attributes.Append(attri);
 
-            XmlElement coorRefString = coorSysDoc.CreateElement("CoordinateReferenceSystem");
+            XmlElement coorRefSysNode = coorSysDoc.CreateElement("CoordinateReferenceSystem");
             XmlText coorRefText = coorSysDoc.CreateTextNode(m_coordinateReferenceName);
-            coorRefString.AppendChild(coorRefText);
+            coorRefSysNode.AppendChild(coorRefText);
 
             XmlElement ellipsoid = coorSysDoc.CreateElement("ReferenceEllipsoid");
             XmlText ellipsoidText = coorSysDoc.CreateTextNode(m_ellipsoidName);
@@ -630,7 +630,7 @@ namespace CoordinateSystemManager
             transNode.Attributes.Append(SFAttri);
             transNode.AppendChild(transText);
 
-            newCoorSys.AppendChild(coorRefString);
+            newCoorSys.AppendChild(coorRefSysNode);
             newCoorSys.AppendChild(ellipsoid);
             newCoorSys.AppendChild(geoid);
             newCoorSys.AppendChild(projection);
@@ -861,7 +861,7 @@ namespace CoordinateSystemManager
                 }
                 string coordinateSystemName = txtCoordinateSysName.Text;
                 string coordinateReference = comboxCoorRefSys.Text;
-                string geoidEllipsoid = txtEllipsoidName.Text;
+                string ellipsoidName = txtEllipsoidName.Text;
                 string geoidType = "";
                 switch (comboxGeoidType.SelectedIndex)
                 {
@@ -958,12 +958,12 @@ namespace CoordinateSystemManager
                 attri.Value = coordinateSystemName;
                 newCoorSys.Attributes.Append(attri);
 
-                XmlElement coorRefString = coorSysDoc.CreateElement("CoordinateReferenceSystem");
+                XmlElement coorRefSysNode = coorSysDoc.CreateElement("CoordinateReferenceSystem");
                 XmlText coorRefText = coorSysDoc.CreateTextNode(coordinateReference);
-                coorRefString.AppendChild(coorRefText);
+                coorRefSysNode.AppendChild(coorRefText);
 
                 XmlElement ellipsoid = coorSysDoc.CreateElement("ReferenceEllipsoid");
-                XmlText ellipsoidText = coorSysDoc.CreateTextNode(geoidEllipsoid);
+                XmlText ellipsoidText = coorSysDoc.CreateTextNode(ellipsoidName);
                 ellipsoid.AppendChild(ellipsoidText);
 
                 XmlElement geoidNode = coorSysDoc.CreateElement("Geoid");
@@ -1043,7 +1043,7 @@ namespace CoordinateSystemManager
                 transNode.Attributes.Append(SFAttri);
                 transNode.AppendChild(transText);
 
-                newCoorSys.AppendChild(coorRefString);
+                newCoorSys.AppendChild(coorRefSysNode);
                 newCoorSys.AppendChild(ellipsoid);
                 newCoorSys.AppendChild(geoidNode);
                 newCoorSys.AppendChild(projectionNode);
@@ -1091,8 +1091,8 @@ namespace CoordinateSystemManager
         {
             if (comboxCoorRefSys.Text == CommonFunctions.GetString("UserDefine"))
             {
-                FormUserDefCoorRefSys frmUserDefCooSys = new FormUserDefCoorRefSys();
-                DialogResult result = frmUserDefCooSys.ShowDialog();
+                FormUserDefCoorRefSys frmUserDefCoorRefSys = new FormUserDefCoorRefSys();
+                DialogResult result = frmUserDefCoorRefSys.ShowDialog();
                 if (result != DialogResult.OK)
                 {
                     comboxCoorRefSys.SelectedIndex = -1;
@@ -1100,22 +1100,22 @@ namespace CoordinateSystemManager
                 }
                 else
                 {
-                    string rightName = frmUserDefCooSys.CoorRefSysName;
-                    string rightEllipsoidName = frmUserDefCooSys.EllipsoidName;
+                    string coorRefSysName = frmUserDefCoorRefSys.CoorRefSysName;
+                    string ellipsoidName = frmUserDefCoorRefSys.EllipsoidName;
                     double a = 0;
                     double b = 0;
                     ellipsoidDoc.Load(ellipsoidFilePath);
                     ellipsoidRoot = ellipsoidDoc.DocumentElement;
 
-                    XmlNode node = ellipsoidRoot.SelectSingleNode("//Ellipsoid[@ellipname=" + XPathLiteral(rightEllipsoidName) + "]");
+                    XmlNode node = ellipsoidRoot.SelectSingleNode("//Ellipsoid[@ellipname=" + XPathLiteral(ellipsoidName) + "]");
                     if (node!=null)
                     {
                         a = Convert.ToDouble(node.Attributes["a"].Value, CultureInfo.InvariantCulture);
                         b = Convert.ToDouble(node.Attributes["b"].Value, CultureInfo.InvariantCulture);
                     }
-                    comboxCoorRefSys.Items.Insert(comboxCoorRefSys.Items.Count - 1, rightName);
-                    comboxCoorRefSys.Text = rightName;
-                    txtEllipsoidName.Text = rightEllipsoidName;
+                    comboxCoorRefSys.Items.Insert(comboxCoorRefSys.Items.Count - 1, coorRefSysName);
+                    comboxCoorRefSys.Text = coorRefSysName;
+                    txtEllipsoidName.Text = ellipsoidName;
                     txtA.Text = a.ToString();
                     txtB.Text = b.ToString();
                     txtF.Text = (a / (a - b)).ToString();
@@ -1127,9 +1127,9 @@ namespace CoordinateSystemManager
                     // 增加不存在节点到XML文档
                     XmlElement newNode = coorRefSysDoc.CreateElement("CoordinateReferenceSystem");
                     XmlAttribute name = coorRefSysDoc.CreateAttribute("name");
-                    name.Value = rightName;
+                    name.Value = coorRefSysName;
                     XmlAttribute ellipseName = coorRefSysDoc.CreateAttribute("ellipname");
-                    ellipseName.Value = rightEllipsoidName;
+                    ellipseName.Value = ellipsoidName;
                     newNode.Attributes.Append(name);
                     newNode.Attributes.Append(ellipseName);
                     coorRefSysRoot.AppendChild(newNode);
@@ -1863,8 +1863,8 @@ namespace CoordinateSystemManager
             for (int i = 0; i < coorRefSysRoot.ChildNodes.Count; i++) 
             {
                 XmlNode coordinateReferenceSystem = coorRefSysRoot.ChildNodes[i];
-                string rightValue = coordinateReferenceSystem.Attributes["name"].Value;
-                comboxCoorRefSys.Items.Add(rightValue);
+                string coorRefSysName = coordinateReferenceSystem.Attributes["name"].Value;
+                comboxCoorRefSys.Items.Add(coorRefSysName);
             }
             comboxCoorRefSys.Items.Add(CommonFunctions.GetString("UserDefine"));
         }
@@ -1888,8 +1888,8 @@ namespace CoordinateSystemManager
             for (int i = 0; i < geoidRoot.ChildNodes.Count; i++)
             {
                 XmlNode geoid = geoidRoot.ChildNodes[i];
-                string rightValue = geoid.Attributes["name"].Value;
-                comboxGeoidName.Items.Add(rightValue);
+                string geoidName = geoid.Attributes["name"].Value;
+                comboxGeoidName.Items.Add(geoidName);
             }
             comboxGeoidName.Items.Add(CommonFunctions.GetString("UserDefine"));
         }
