@@ -2217,21 +2217,21 @@ namespace CoordinateSystemManager
         private bool isNumber(int keyValue)
         {
             //判断按下的数字
-            if (keyValue >= 48 && keyValue <= 57
-                || keyValue >= 96 && keyValue <= 105
-                || keyValue == 8
-                || keyValue == 39
-                || keyValue == 37
-                || keyValue == 190
-                || keyValue == 144
-                || keyValue == 13
-                || keyValue == 189
-                || keyValue == 110
-                || keyValue == 9
-                || keyValue == 46
-                || keyValue == 16
-                || keyValue == 36
-                || keyValue == 35
+            if (keyValue >= (int)Keys.D0 && keyValue <= (int)Keys.D9
+                || keyValue >= (int)Keys.NumPad0 && keyValue <= (int)Keys.NumPad9
+                || keyValue == (int)Keys.Back
+                || keyValue == (int)Keys.Right
+                || keyValue == (int)Keys.Left
+                || keyValue == (int)Keys.OemPeriod
+                || keyValue == (int)Keys.NumLock
+                || keyValue == (int)Keys.Enter
+                || keyValue == (int)Keys.OemMinus
+                || keyValue == (int)Keys.Decimal
+                || keyValue == (int)Keys.Tab
+                || keyValue == (int)Keys.Delete
+                || keyValue == (int)Keys.ShiftKey
+                || keyValue == (int)Keys.Home
+                || keyValue == (int)Keys.End
                 )
             {
                 return true;
