@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace CoordinateSystemManager.Tests
 {
     /// <summary>
-    /// One test for each job of ../shared/JOBS.md, in its order.
+    /// One test for each task that a user does in the program.
     /// </summary>
     [TestFixture]
     public class JobTests : FormMainTest

@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace CoordinateSystemManager.Tests
 {
     /// <summary>
-    /// The rules, branches and error paths that the jobs rest on.
+    /// The rules, branches and error paths that the user's tasks rest on.
     /// </summary>
     [TestFixture]
     public class RuleTests : FormMainTest
